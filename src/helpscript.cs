@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class helpscript : MonoBehaviour
+{
+    public void help()
+    {
+        SceneManager.LoadScene("helpscreen");
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class sscript : MonoBehaviour
+{
+    public void s()
+    {
+        SceneManager.LoadScene("timer2");
+    }
+}

@@ -90,7 +90,7 @@ public class start
     {
         string[] words = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         int frames;
-        if (words.Length == 0 || !int.TryParse(words[0], out frames))
+        if (!int.TryParse(words.FirstOrDefault(), out frames))
         {
             frames = 1;
         }
@@ -110,13 +110,9 @@ public class start
             foreach (FieldInfo field in script.GetType().GetFields())
             {
                 object value = field.GetValue(script);
-                if (value is Text)
+                if (value is Text || value is AudioSource)
                 {
-                    shown += " " + field.Name + ": " + ((Text)value).text;
-                }
-                if (value is AudioSource)
-                {
-                    shown += " " + field.Name + " played " + ((AudioSource)value).plays;
+                    shown += " " + field.Name + ": " + (value is Text ? ((Text)value).text : ((AudioSource)value).plays + " played");
                 }
             }
             shown += "\n";

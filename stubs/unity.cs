@@ -19,10 +19,11 @@ namespace UnityEngine
 
     public class Component
     {
-        private Transform own;
-        public Transform transform
+        public Transform transform;
+
+        public Component()
         {
-            get { return own ?? (own = this as Transform ?? new Transform()); }
+            transform = this as Transform ?? new Transform();
         }
 
         public void SendMessage(string methodName, object value)

@@ -56,10 +56,12 @@ public class start
         Input.held = words;
         foreach (MonoBehaviour script in scripts)
         {
-            MethodInfo[] buttons = script.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            if (click && buttons.Length > 0 && words.Contains(script.GetType().Name))
+            if (click && words.Contains(script.GetType().Name))
             {
-                script.SendMessage(buttons[0].Name, null);
+                foreach (MethodInfo button in script.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    script.SendMessage(button.Name, null);
+                }
             }
         }
         foreach (MonoBehaviour script in scripts)

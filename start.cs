@@ -43,6 +43,7 @@ public class start
     private void load(string sceneName)
     {
         scene = sceneName;
+        SceneManager.asked = null;
         scripts = layout(sceneName);
         touching = new bool[scripts.Length];
         foreach (MonoBehaviour script in scripts)
@@ -79,20 +80,17 @@ public class start
             }
             touching[i] = now;
         }
-        string asked = SceneManager.asked;
-        if (asked != null)
+        if (SceneManager.asked != null)
         {
-            SceneManager.asked = null;
             Console.Write(show());
-            load(asked);
+            load(SceneManager.asked);
         }
     }
 
     public void line(string text)
     {
         string[] words = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        int frames;
-        if (!int.TryParse(words.FirstOrDefault(), out frames))
+        if (!int.TryParse(words.FirstOrDefault(), out int frames))
         {
             frames = 1;
         }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that src/ calls, plus what the start needs to drive them.
+// Stand-in for the Unity engine: only the members that src/ and the start use.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -65,7 +65,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static string[] held = new string[0];
+        public static string[] held = { };
 
         public static bool GetKey(string name)
         {

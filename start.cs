@@ -24,8 +24,9 @@ public class start
             case "start":
                 return new MonoBehaviour[] { new startscript(), new helpscript(), new quitscript(), new animation() };
             case "helpscreen":
-            case "win":
                 return new MonoBehaviour[] { new backscript() };
+            case "win":
+                return new MonoBehaviour[] { new backscript(), new winscript { win = new Text() } };
             case "or":
                 return new MonoBehaviour[] { new mscript(), new sscript() };
             case "timer":

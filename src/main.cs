@@ -13,6 +13,7 @@ public class main : MonoBehaviour
     public Text txt2;
     public AudioSource ping;
     public Text win;
+    public static string winner;
     void Start()
     {
         transform.position = new Vector2(0, 0);
@@ -50,12 +51,12 @@ public class main : MonoBehaviour
         
         if (s1 >= 10)
         {
-            win.text = "Left Player WON!!";
+            win.text = winner = "Left Player WON!!";
             SceneManager.LoadScene("win");
         }
         else if (s2 >= 10)
         {
-            win.text = "Right Player WON!!";
+            win.text = winner = "Right Player WON!!";
             SceneManager.LoadScene("win");
         }
     }

@@ -67,23 +67,21 @@ public class JobTests
     public void two_player_match_ends_with_a_winner()
     {
         start game = play("multiplayer", "w down");
-        main ball = (main)game.scripts[0];
         Assert.Equal(new Vector2(-9, 0.4f), game.scripts[1].transform.position);
         Assert.Equal(new Vector2(9, -0.1f), game.scripts[2].transform.position);
         game.line("40000");
         Assert.Equal("win", game.scene);
-        Assert.Equal("Right Player WON!!", ball.win.text);
+        Assert.Contains("win: Right Player WON!!", game.show());
     }
 
     [Fact]
     public void one_player_match_ends_with_a_winner()
     {
         start game = play("singleplayer", "w");
-        main ball = (main)game.scripts[0];
         Assert.Equal(new Vector2(9, 0.1f), game.scripts[2].transform.position);
         game.line("40000");
         Assert.Equal("win", game.scene);
-        Assert.Equal("Left Player WON!!", ball.win.text);
+        Assert.Contains("win: Left Player WON!!", game.show());
     }
 
     [Fact]

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class JobTests
+public class PongTests
 {
     private static start play(string scene, params string[] lines)
     {
